@@ -72,10 +72,11 @@ namespace AnalizadorLexico
             {
                 int value = mInput.Read();
                 mTemp = value < 0 ? '\0' : (char)value;
-                // Cleared as soon as the last character is taken.
+                // Cleared, and the file closed, as soon as the last character is taken.
                 if( mInput.EndOfStream)
                 {
                     mReady = false;
+                    mInput.Close();
                 }
             }
         }
