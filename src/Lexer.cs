@@ -77,7 +77,7 @@ namespace AnalizadorLexico
             return mReader.peek();
         }
 
-        //Mquina de estados
+        //Maquina de estados
         public int getNextToken()
         {
             if (!mReady || !mReader.ready())
