@@ -13,8 +13,8 @@ namespace AnalizadorLexico
         private StreamReader mInput = null;
 
         private bool mReady = false;
-        private bool mTempIsEmpty = true;
-        private char mTemp = '\0';
+        private bool mLookaheadIsEmpty = true;
+        private char mLookahead = '\0';
 
         public void init(String pFilePath)
         {
@@ -25,53 +25,53 @@ namespace AnalizadorLexico
                 {
                     mInput = new StreamReader(pFilePath);
                     mReady = true;
-                    mTempIsEmpty = true;
+                    mLookaheadIsEmpty = true;
                     return;
                 }
             }
             catch( Exception ex)
             { }
             mReady = false;
-            mTempIsEmpty = true;
+            mLookaheadIsEmpty = true;
         }
 
         public bool ready()
         {
             // True while a peeked character is still buffered, even after the stream has ended.
-            return mReady || !mTempIsEmpty;
+            return mReady || !mLookaheadIsEmpty;
         }
 
         public char read()
         {
-            if(mTempIsEmpty)
+            if(mLookaheadIsEmpty)
             {
                 intRead();
             }
-            mTempIsEmpty = true;
-            return mTemp;
+            mLookaheadIsEmpty = true;
+            return mLookahead;
         }
 
         public char peek()
         {
-            if (mTempIsEmpty)
+            if (mLookaheadIsEmpty)
             {
                 intRead();
                 // The next read returns this same character instead of consuming another.
-                mTempIsEmpty = false;
+                mLookaheadIsEmpty = false;
             }
-            return mTemp;
+            return mLookahead;
         }
 
         public void intRead()
         {
             if (!mReady)
             {
-                mTemp = '\0';
+                mLookahead = '\0';
             }
             else
             {
                 int value = mInput.Read();
-                mTemp = value < 0 ? '\0' : (char)value;
+                mLookahead = value < 0 ? '\0' : (char)value;
                 // Cleared, and the file closed, as soon as the last character is taken.
                 if( mInput.EndOfStream)
                 {
