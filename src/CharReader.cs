@@ -29,7 +29,7 @@ namespace AnalizadorLexico
                     return;
                 }
             }
-            catch( Exception ex)
+            catch( Exception)
             { }
             mReady = false;
             mLookaheadIsEmpty = true;
